@@ -13,6 +13,8 @@ using Xunit;
 
 namespace Tests {
     public class RALVETOTests {
+        const string Pdf = "%PDF-1.4\n%%EOF\n";
+
         static ICAInterface NewPlugin() {
             ICAInterface ca = new RALVETO.CA();
             ca.Init();
@@ -21,7 +23,7 @@ namespace Tests {
 
         static string NewPdf() {
             string path = Path.GetTempFileName();
-            File.WriteAllText(path, "%PDF-1.4\n%%EOF\n");
+            File.WriteAllText(path, Pdf);
             return path;
         }
 
@@ -36,7 +38,7 @@ namespace Tests {
             listener.Start();
             Task serve = Task.Run(() => {
                 HttpListenerContext context = listener.GetContext();
-                byte[] pdf = Encoding.ASCII.GetBytes("%PDF-1.4\n%%EOF\n");
+                byte[] pdf = Encoding.ASCII.GetBytes(Pdf);
                 context.Response.OutputStream.Write(pdf, 0, pdf.Length);
                 context.Response.Close();
             });

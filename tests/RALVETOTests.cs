@@ -72,7 +72,7 @@ namespace Tests {
         }
 
         [Fact]
-        public void SaveWritesTheDocumentOnceThenReportsWhetherTheTargetExists() {
+        public void SaveWritesEachLoadedDocumentOnceThenReportsWhetherTheTargetExists() {
             ICAInterface ca = NewPlugin();
             Assert.True(LoadServedJob(ca, "first", "second"));
             string output = Path.GetTempFileName();
@@ -86,6 +86,11 @@ namespace Tests {
             // The document is closed now: Save no longer writes, it only reports the target.
             Assert.True(ca.Save(output));
             Assert.False(ca.Save(output + ".other"));
+
+            // The next document loaded in the process is saved again, with its own signature data.
+            Assert.True(LoadServedJob(ca, "third"));
+            Assert.True(ca.Save(output + ".other"));
+            Assert.Equal("third", ca.GetSignInfo(0)["SignData"]);
         }
 
         [Fact]

@@ -72,7 +72,8 @@ namespace RALVETO {
 
     /// <summary>
     /// The two static fields are shared by every CA instance in the process. Once one Save
-    /// succeeds, later Save calls only report whether the target file exists.
+    /// succeeds, later Save calls only report whether the target file exists, until LoadDoc
+    /// loads the next document.
     /// </summary>
     public class CA : ICAInterface {
         // 标记文档是否已经关闭
@@ -101,8 +102,10 @@ namespace RALVETO {
                 Type type = System.Reflection.MethodInfo.GetCurrentMethod().DeclaringType;
                 // The resource name is built from the declaring type's namespace, giving
                 // "RALVETO.ca.bmp".
-                using (Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(string.Format("{0}.{1}", type.Namespace, "ca.bmp"))) {
-                    img = Image.FromStream(stream);
+                // The image is copied, so it no longer needs the stream once that is closed.
+                using (Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(string.Format("{0}.{1}", type.Namespace, "ca.bmp")))
+                using (Image loaded = Image.FromStream(stream)) {
+                    img = new Bitmap(loaded);
                 }
                 return img;
             }
@@ -145,6 +148,8 @@ namespace RALVETO {
         /// <returns></returns>
         public bool LoadDoc(string filePath)
         {
+            // A newly loaded document has not been saved yet.
+            IsClosePdf = false;
             // The check is case-sensitive, so a path ending ".JSON" is opened directly as a
             // document.
             if (filePath.EndsWith("json")) {

@@ -98,16 +98,13 @@ namespace RALVETO {
         public Image Icon
         {
             get {
-                Image img = null;
                 Type type = System.Reflection.MethodInfo.GetCurrentMethod().DeclaringType;
                 // The resource name is built from the declaring type's namespace, giving
                 // "RALVETO.ca.bmp".
                 // The image is copied, so it no longer needs the stream once that is closed.
                 using (Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(string.Format("{0}.{1}", type.Namespace, "ca.bmp")))
-                using (Image loaded = Image.FromStream(stream)) {
-                    img = new Bitmap(loaded);
-                }
-                return img;
+                using (Image loaded = Image.FromStream(stream))
+                    return new Bitmap(loaded);
             }
         }
         public string Extension
@@ -177,8 +174,7 @@ namespace RALVETO {
                     return false;
                 }
             } else {
-                bool succ = frm.ralveto.WebOpenLocalFile(filePath) != 0;
-                return succ;
+                return frm.ralveto.WebOpenLocalFile(filePath) != 0;
             }
         }
 
@@ -264,8 +260,7 @@ namespace RALVETO {
             // The component's text result is returned as Base64 of its UTF-8 bytes, for example
             // "ab" becomes "YWI=".
             byte[] bytes = System.Text.Encoding.UTF8.GetBytes(rtn);
-            string result = Convert.ToBase64String(bytes);
-            return result;
+            return Convert.ToBase64String(bytes);
         }
         /// <summary>
         /// 获取证书数据
